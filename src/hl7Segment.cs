@@ -4,7 +4,8 @@ using System.Text.RegularExpressions;
 namespace jaltaLix
 {
     /// <summary>
-    /// Holds up to 50 fields in a fixed-size array.
+    /// Holds the '|'-separated fields of one segment line, index 0 being the segment name, in an
+    /// array of 50 slots that grows for a longer segment.
     /// </summary>
     class hl7Segment
     {
@@ -12,16 +13,19 @@ namespace jaltaLix
 
         public hl7Segment(String data)
         {
-            String[] delimitedData = Regex.Split(data, "([\\|\\])");
+            String[] delimitedData = Regex.Split(data, "\\|");
+
+            Array.Resize(ref segmentFields, Math.Max(segmentFields.Length, delimitedData.Length));
 
             for (int i = 0; i < delimitedData.Length; i++)
             {
-                segmentFields[i] = new hl7Field(delimitedData[i + 1]);
+                segmentFields[i] = new hl7Field(delimitedData[i]);
             }
         }
 
         /// <summary>
-        /// Returns the capacity, 50, not the number of fields filled.
+        /// Returns the capacity, 50 or the field count of a longer segment, not the number of fields
+        /// filled.
         /// </summary>
         public int getTotalNumberOfFields()
         {

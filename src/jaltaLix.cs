@@ -125,7 +125,7 @@ namespace jaltaLix
 
                 for (var i = 0; i < userEnteredValues.Length; i++)
                 {
-                    String keyString = userEnteredValues[i].Split('-')[0].ToUpper();
+                    String keyString = userEnteredValues[i].Split('-')[0].Trim().ToUpper();
 
                     int valueInt = (int)(new Int32Converter().ConvertFromString(userEnteredValues[i].Split('-')[1]));
 
@@ -170,6 +170,8 @@ namespace jaltaLix
         /// </summary>
         private void convertHl72Csv()
         {
+            TextReader tr = null;
+            TextWriter tw = null;
 
             try
             {
@@ -178,8 +180,8 @@ namespace jaltaLix
                 int numberOfLinesRead = 0;
 
                 // Setup a stream reader and writer
-                TextReader tr = new StreamReader(sourceFileName);
-                TextWriter tw = new StreamWriter(sourceFileName + ".output.csv");
+                tr = new StreamReader(sourceFileName);
+                tw = new StreamWriter(sourceFileName + ".output.csv");
 
                 string line;
 
@@ -296,6 +298,11 @@ namespace jaltaLix
             }
             catch (Exception e)
             {
+                // Closed here too, so a failed conversion releases both files and keeps the rows
+                // already written.
+                tr?.Close();
+                tw?.Close();
+
                 statusTextBox.AppendText("Something went wrong ... more info below ..." + System.Environment.NewLine);
                 statusTextBox.AppendText(e.ToString() + System.Environment.NewLine);
             }
@@ -307,13 +314,16 @@ namespace jaltaLix
         /// </summary>
         private void convertCsv2Hl7()
         {
+            TextReader tr = null;
+            TextWriter tw = null;
+
             try
             {
                 int numberOfMessageRead = 0;
 
                 // Setup a stream reader and writer
-                TextReader tr = new StreamReader(sourceFileName);
-                TextWriter tw = new StreamWriter(sourceFileName + ".output.txt");
+                tr = new StreamReader(sourceFileName);
+                tw = new StreamWriter(sourceFileName + ".output.txt");
 
                 string line;
 
@@ -365,7 +375,8 @@ namespace jaltaLix
                     }
                     else
                     {
-                        String[] hl7Lines = line.Split(',');
+                        // Splits only on commas outside quotes, so a quoted value keeps its commas.
+                        String[] hl7Lines = System.Text.RegularExpressions.Regex.Split(line, ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
 
                         var hl7Message = new Dictionary<String, Dictionary<int, String>>();
 
@@ -410,7 +421,11 @@ namespace jaltaLix
                         {
                             Dictionary<int, String> valueIntListTemp = new Dictionary<int, String>();
 
-                            hl7Message.TryGetValue(outputHl7Keys[i], out valueIntListTemp);
+                            // A short row, such as a blank line, lacks the segments of its missing cells.
+                            if (!hl7Message.TryGetValue(outputHl7Keys[i], out valueIntListTemp))
+                            {
+                                continue;
+                            }
 
                             int[] intValues = valueIntListTemp.Keys.ToArray();
 
@@ -463,14 +478,20 @@ namespace jaltaLix
             }
             catch (Exception e)
             {
+                // Closed here too, so a failed conversion releases both files and keeps the rows
+                // already written.
+                tr?.Close();
+                tw?.Close();
+
                 statusTextBox.AppendText("Something went wrong ... more info below ..." + System.Environment.NewLine);
                 statusTextBox.AppendText(e.ToString() + System.Environment.NewLine);
             }
         }
 
         /// <summary>
-        /// Only a value wrapped in quotes survives, with the outer quotes removed. "A" in quotes
-        /// becomes A. An unquoted value, or one shorter than 2 characters, becomes empty.
+        /// Only a value wrapped in quotes survives, with the outer quotes removed and doubled quotes
+        /// made single again. "A" in quotes becomes A. An unquoted value, or one shorter than 2
+        /// characters, becomes empty.
         /// </summary>
         private string formatCsv4Hl7(String input)
         {
@@ -480,7 +501,7 @@ namespace jaltaLix
             {
                 if (input.Substring(0, 1).Equals("\"") && input.Substring(input.Length - 1, 1).Equals("\""))
                 {
-                    output = input.Substring(1, input.Length - 2);
+                    output = input.Substring(1, input.Length - 2).Replace("\"\"", "\"");
                 }
             }
             return output;
@@ -588,7 +609,8 @@ namespace jaltaLix
 
         /// <summary>
         /// After a file is chosen, the field form is shown again until parseSegments succeeds or
-        /// the form returns with okToProceed false.
+        /// the form returns with okToProceed false, which clears the chosen file so that no
+        /// conversion runs on missing, old or half-parsed fields.
         /// </summary>
         private void selectHl7FileButton_Click(object sender, EventArgs e)
         {
@@ -625,6 +647,8 @@ namespace jaltaLix
                     }
                     else
                     {
+                        this.sourceFileName = "";
+
                         loopForm = true;
                     }
                 }

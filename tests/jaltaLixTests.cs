@@ -143,12 +143,14 @@ namespace jaltaLix.Tests
             string source = SourceFile("in.csv",
                 "PID-3,PID-5,PV1-2,\n" +
                 "\"12345\",\"Doe^John\",\"I\",\n" +
-                "\"999\",\"Roe\",\"O\",\n");
+                "\"999\",\"Roe\",\"O\",\n" +
+                // A quoted comma stays in its value; a short row lacks the segments of its missing cells.
+                "\"7\",\"Roe, Jane\"\n");
             window.csv2hl7Conversion = true;
 
             Perform();
 
-            Assert.Equal(new[] { "PID|||12345||Doe^John", "PV1||I", "PID|||999||Roe", "PV1||O" }, File.ReadAllLines(source + ".output.txt"));
+            Assert.Equal(new[] { "PID|||12345||Doe^John", "PV1||I", "PID|||999||Roe", "PV1||O", "PID|||7||Roe, Jane" }, File.ReadAllLines(source + ".output.txt"));
             Assert.DoesNotContain("Something went wrong", Log);
         }
 
@@ -162,6 +164,16 @@ namespace jaltaLix.Tests
 
             Assert.Contains("Something went wrong ... more info below ...", Log);
             Assert.Contains("IndexOutOfRangeException", Log);
+        }
+
+        [Fact]
+        public void Hl7SegmentKeepsEveryFieldOfALongSegment()
+        {
+            var segment = new hl7Segment("PID|1||12345" + new string('|', 60));
+
+            Assert.Equal("PID", segment.getField(0));
+            Assert.Equal("12345", segment.getField(3));
+            Assert.Equal("", segment.getField(63));
         }
 
         [Fact]
