@@ -39,9 +39,9 @@ namespace jaltaLix
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            aboutWindowForm anAboutWindowormObject = new aboutWindowForm();
+            aboutWindowForm anAboutWindowFormObject = new aboutWindowForm();
 
-            anAboutWindowormObject.ShowDialog();
+            anAboutWindowFormObject.ShowDialog();
         }
 
         /// <summary>
