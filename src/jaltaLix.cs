@@ -203,23 +203,23 @@ namespace jaltaLix
                         {
                             String headerLine = "";
 
-                            var wantedHl7Fields2 = wantedHl7Fields.Keys.ToArray();
+                            var wantedSegmentNames = wantedHl7Fields.Keys.ToArray();
 
                             statusTextBox.AppendText("Going to parse");
 
-                            for (var i = 0; i < wantedHl7Fields2.Length; i++)
+                            for (var i = 0; i < wantedSegmentNames.Length; i++)
                             {
-                                List<int> tempList2 = new List<int>();
+                                List<int> fieldIndexList = new List<int>();
 
-                                wantedHl7Fields.TryGetValue(wantedHl7Fields2[i], out tempList2);
+                                wantedHl7Fields.TryGetValue(wantedSegmentNames[i], out fieldIndexList);
 
-                                int[] fieldOrder = tempList2.ToArray();
+                                int[] fieldOrder = fieldIndexList.ToArray();
 
                                 for (var j = 0; j < fieldOrder.Length; j++)
                                 {
                                     // PID:[3,5] yields "PID-3,PID-5,". The trailing comma matches
                                     // the comma that ends every data cell.
-                                    headerLine = headerLine + wantedHl7Fields2[i] + "-" + fieldOrder[j] + ",";
+                                    headerLine = headerLine + wantedSegmentNames[i] + "-" + fieldOrder[j] + ",";
                                 }
                             }
                             tw.WriteLine(headerLine);
@@ -514,26 +514,24 @@ namespace jaltaLix
         /// </summary>
         private String getHl7FieldsFromMessage(Dictionary<String, List<String>> hl7Message)
         {
-            var wantedHl72 = wantedHl7Fields.Keys.ToArray();
+            var wantedSegmentNames = wantedHl7Fields.Keys.ToArray();
 
             String hl7Line = "";
 
             // iterate over the keys ... first level
-            for (var k = 0; k < wantedHl72.Length; k++)
+            for (var k = 0; k < wantedSegmentNames.Length; k++)
             {
-                List<int> tempList2 = new List<int>();
+                List<int> fieldIndexList = new List<int>();
 
                 List<String> tempList = new List<String>();
 
-                if (hl7Message.TryGetValue(wantedHl72[k], out tempList))
+                if (hl7Message.TryGetValue(wantedSegmentNames[k], out tempList))
                 {
-                    wantedHl7Fields.TryGetValue(wantedHl72[k], out tempList2);
+                    wantedHl7Fields.TryGetValue(wantedSegmentNames[k], out fieldIndexList);
 
-                    int[] fieldOrder = tempList2.ToArray();
+                    int[] fieldOrder = fieldIndexList.ToArray();
 
-                    String[] hl72values = tempList.ToArray();
-
-                    string line = tempList.ToArray()[0];
+                    string line = tempList[0];
 
                     String[] hl7Lines = line.Split('|');
 
@@ -555,15 +553,13 @@ namespace jaltaLix
                 }
                 else
                 {
-                    wantedHl7Fields.TryGetValue(wantedHl72[k], out tempList2);
+                    wantedHl7Fields.TryGetValue(wantedSegmentNames[k], out fieldIndexList);
 
-                    int[] fieldOrder = tempList2.ToArray();
+                    int[] fieldOrder = fieldIndexList.ToArray();
 
                     for (var l = 0; l < fieldOrder.Length; l++)
                     {
-                        {
-                            hl7Line += ",";
-                        }
+                        hl7Line += ",";
                     }
                 }
             }
