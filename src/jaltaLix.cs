@@ -338,19 +338,17 @@ namespace jaltaLix
                     {
                         this.outputHl7Fields = new Dictionary<String, List<int>>();
 
-                        String[] headerLines = line.Split(',');
-
                         hl7SegmentKeys = line.Split(',');
 
-                        for (var i = 0; i < headerLines.Length; i++)
+                        for (var i = 0; i < hl7SegmentKeys.Length; i++)
                         {
                             // Empty header cells, such as the one after a trailing comma, are
                             // skipped. The matching row cells are skipped below.
-                            if (headerLines[i] != "")
+                            if (hl7SegmentKeys[i] != "")
                             {
-                                String keyString = headerLines[i].Split('-')[0].ToUpper();
+                                String keyString = hl7SegmentKeys[i].Split('-')[0].ToUpper();
 
-                                int valueInt = (int)(new Int32Converter().ConvertFromString(headerLines[i].Split('-')[1]));
+                                int valueInt = (int)(new Int32Converter().ConvertFromString(hl7SegmentKeys[i].Split('-')[1]));
 
                                 List<int> valueIntListTemp = new List<int>();
 
@@ -453,9 +451,8 @@ namespace jaltaLix
                             // written.
                             List<int> intValues = valueIntListTemp.Keys.ToList<int>();
                             intValues.Sort();
-                            int[] intValuesArray = intValues.ToArray();
 
-                            for (var j = 1; j <= intValuesArray[intValuesArray.Length - 1]; j++)
+                            for (var j = 1; j <= intValues[intValues.Count - 1]; j++)
                             {
                                 tw.Write("|");
                                 if (intValues.Contains(j))
