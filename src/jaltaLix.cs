@@ -374,11 +374,11 @@ namespace jaltaLix
                     else
                     {
                         // Splits only on commas outside quotes, so a quoted value keeps its commas.
-                        String[] hl7Lines = System.Text.RegularExpressions.Regex.Split(line, ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
+                        String[] csvCells = System.Text.RegularExpressions.Regex.Split(line, ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
 
                         var hl7Message = new Dictionary<String, Dictionary<int, String>>();
 
-                        for (var i = 0; i < hl7Lines.Length; i++)
+                        for (var i = 0; i < csvCells.Length; i++)
                         {
                             // A row with more cells than the header throws here. The catch below
                             // logs it and the conversion stops.
@@ -396,7 +396,7 @@ namespace jaltaLix
                                 {
                                     // Two header columns naming the same segment and field make
                                     // this Add throw.
-                                    valueIntListTemp.Add(valueInt, hl7Lines[i]);
+                                    valueIntListTemp.Add(valueInt, csvCells[i]);
 
                                     hl7Message.Remove(keyString);
 
@@ -406,7 +406,7 @@ namespace jaltaLix
                                 {
                                     valueIntListTemp = new Dictionary<int, String>();
 
-                                    valueIntListTemp.Add(valueInt, hl7Lines[i]);
+                                    valueIntListTemp.Add(valueInt, csvCells[i]);
 
                                     hl7Message.Add(keyString, valueIntListTemp);
                                 }
@@ -530,17 +530,17 @@ namespace jaltaLix
 
                     string line = tempList[0];
 
-                    String[] hl7Lines = line.Split('|');
+                    String[] fieldValues = line.Split('|');
 
                     for (var l = 0; l < fieldOrder.Length; l++)
                     {
                         // An index past the segment's last field gives an empty cell, so the
                         // column count stays fixed.
-                        if (fieldOrder[l] < hl7Lines.Length)
+                        if (fieldOrder[l] < fieldValues.Length)
                         {
                             // Index 0 is the segment name, so "PID|1||12345" gives "12345" for
                             // pid-3.
-                            hl7Line += formatHl74Csv(hl7Lines[fieldOrder[l]]) + ",";
+                            hl7Line += formatHl74Csv(fieldValues[fieldOrder[l]]) + ",";
                         }
                         else
                         {
