@@ -99,8 +99,7 @@ namespace jaltaLix
         /// </summary>
         private string formatHl74Csv(string inputString)
         {
-            if (inputString == null) { }
-            else
+            if (inputString != null)
             {
                 inputString = inputString.Replace("\"", "\"\"");
                 inputString = "\"" + inputString + "\"";
