@@ -288,22 +288,20 @@ namespace jaltaLix
 
                 tw.WriteLine(hl7CsvLine);
 
-                tr.Close();
-                tw.Close();
-
                 statusTextBox.AppendText(System.Environment.NewLine);
                 statusTextBox.AppendText("Total # of lines processed : " + numberOfLinesRead + System.Environment.NewLine);
                 statusTextBox.AppendText("Total # of messages processed : " + numberOfMessageRead + System.Environment.NewLine);
             }
             catch (Exception e)
             {
-                // Closed here too, so a failed conversion releases both files and keeps the rows
-                // already written.
-                tr?.Close();
-                tw?.Close();
-
                 statusTextBox.AppendText("Something went wrong ... more info below ..." + System.Environment.NewLine);
                 statusTextBox.AppendText(e.ToString() + System.Environment.NewLine);
+            }
+            finally
+            {
+                // A failed conversion also releases both files and keeps the rows already written.
+                tr?.Close();
+                tw?.Close();
             }
         }
 
@@ -469,18 +467,17 @@ namespace jaltaLix
                     }
                     numberOfMessageRead++;
                 }
-                tr.Close();
-                tw.Close();
             }
             catch (Exception e)
             {
-                // Closed here too, so a failed conversion releases both files and keeps the rows
-                // already written.
-                tr?.Close();
-                tw?.Close();
-
                 statusTextBox.AppendText("Something went wrong ... more info below ..." + System.Environment.NewLine);
                 statusTextBox.AppendText(e.ToString() + System.Environment.NewLine);
+            }
+            finally
+            {
+                // A failed conversion also releases both files and keeps the rows already written.
+                tr?.Close();
+                tw?.Close();
             }
         }
 
